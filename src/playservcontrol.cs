@@ -147,11 +147,11 @@ void Update()
 Social.ReportProgress("YOUR_ACHIEVEMENT_ID_NOVICE", 100.00f, success => {
     if (success)
     {
-        b = b + 1;
+        b += 1;
     }
     else
     {
-        b = b + 1;
+        b += 1;
     }
 });
         }
@@ -161,11 +161,11 @@ if (dt.status >= 2f && dt.status < 3f && b == 0)
             Social.ReportProgress("YOUR_ACHIEVEMENT_ID_AMATEUR", 100.00f, success => {
                 if (success)
                 {
-                    b = b + 1;
+                    b += 1;
                 }
                 else
                 {
-                    b = b + 1;
+                    b += 1;
                 }
             });
         }
@@ -175,11 +175,11 @@ if (dt.status >= 2f && dt.status < 3f && b == 0)
             Social.ReportProgress("YOUR_ACHIEVEMENT_ID_EXPERT", 100.00f, success => {
                 if (success)
                 {
-                    b = b + 1;
+                    b += 1;
                 }
                 else
                 {
-                    b = b + 1;
+                    b += 1;
                 }
             });
         } 
