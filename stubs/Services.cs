@@ -65,9 +65,8 @@ namespace UnityEngine.Advertisements
 
 	public static class Advertisement
 	{
-		static ShowResult? next;
-		/// <summary>For a test only: one ad becomes ready and ends as said.</summary>
-		public static void MakeReady(ShowResult outcome) { next = outcome; }
+		/// <summary>Null: no ad is ready. Only a test sets it: one ad is ready and ends as said.</summary>
+		public static ShowResult? next;
 		public static void Initialize(string gameId) { }
 		public static bool IsReady() { return next != null; }
 		public static bool IsReady(string placement) { return next != null; }
@@ -84,9 +83,8 @@ namespace UnityEngine.Advertisements
 
 public static class AppLovin
 {
-	static bool ready;
-	/// <summary>For a test only: one rewarded ad becomes ready.</summary>
-	public static void MakeReady() { ready = true; }
+	/// <summary>Only a test sets it: one rewarded ad is ready.</summary>
+	public static bool ready;
 	public static void InitializeSdk() { }
 	public static void LoadRewardedInterstitial() { }
 	public static bool IsIncentInterstitialReady() { return ready; }

@@ -95,6 +95,9 @@ namespace UnityEngine
 		{
 			T c = new T();
 			c.go = this;
+			// The engine's serializer gives a script's public string fields "" rather than null.
+			foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Instance | BindingFlags.Public))
+				if (f.FieldType == typeof(string) && f.GetValue(c) == null) f.SetValue(c, "");
 			components.Add(c);
 			return c;
 		}

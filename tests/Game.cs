@@ -15,6 +15,9 @@ public class Game
 		PlayerPrefs.DeleteAll();
 		foreach (var (key, value) in saved) PlayerPrefs.SetInt(key, value);
 		Store.paid = false;
+		UnityEngine.Advertisements.Advertisement.next = null;
+		AppLovin.ready = false;
+		AudioSource.played.Clear();
 		UnityEngine.Random.InitState(seed);
 		Debug.output = TextWriter.Null;
 		Example.output = TextWriter.Null;
@@ -24,7 +27,7 @@ public class Game
 	/// <summary>A game past the first start and the tutorial (launch count 3), at the home screen.</summary>
 	public static Game Home(int seed = 1, params (string key, int value)[] saved)
 	{
-		return new Game(seed, saved.Append(("lounchiter", 2)).Append(("eng", 1)).ToArray());
+		return new Game(seed, saved.Concat(new[] { ("lounchiter", 2), ("eng", 1), ("sfx", 1), ("music", 1) }).ToArray());
 	}
 
 	public Game Do(params string[] lines)
@@ -38,6 +41,7 @@ public class Game
 	public boostMenu bm { get { return Get<boostMenu>("shopdata"); } }
 	public datetime dat { get { return Get<datetime>("menudata"); } }
 	public Animator player { get { return Get<Animator>("Player"); } }
+	public static bool Played(string clip) { return AudioSource.played.Any(p => p.StartsWith(clip + " on ")); }
 	public bool Shown(string name) { return GameObject.Find(name) != null; }
 	public string Text(string name) { return GameObject.Find(name).GetComponent<Text>().text; }
 
