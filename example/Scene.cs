@@ -157,7 +157,7 @@ public static class Scene
 		bg.point = Obj("fatherpoint", plr).transform;
 		bg.point.localPosition = new Vector3(15, 0, 0);
 		bg.interval = 15;
-		bg.father = Father("1 ", "Father");
+		bg.father = Father("father", "Father");
 		mb.bg = bg;
 
 		// decor the run switches on

@@ -111,8 +111,7 @@ public class batyacounter : MonoBehaviour {
                 {
                     dt.willwin = false;
                     planim.SetBool("IsIdle", false);
-                    // This sets "IsStopped", while the other branches use "Stopped".
-                    dt.anim.SetBool("IsStopped", false);
+                    dt.anim.SetBool("Stopped", false);
                     slide.value = 1;
                     dt.lasthit = false;
                 }

@@ -83,6 +83,10 @@ public class deathmenu : MonoBehaviour {
 			timer = 3.5f;
 			wasdead = false;
 		}
+		// A death shows the death menu.
+		if (GameObject.FindGameObjectWithTag ("Player").GetComponent<Animator> ().GetBool ("death")) {
+			dmenu.SetActive (true);
+		}
 		// When the death menu is showing, the tap buttons get the name "non" so they do nothing,
 		// and the pause button is hidden.
 		if (dmenu.activeSelf && paubutt.activeSelf) {
