@@ -14,10 +14,12 @@ public class childAppear : MonoBehaviour {
     public bool PlayehIn;
     Animator an;
     public int rand;
+    NewBehaviourScript1 dt;
     // Use this for initialization
     void Start () {
         boxcol = GetComponent<BoxCollider>();
         an = GetComponent<Animator>();
+        dt = GameObject.FindGameObjectWithTag("Datas").GetComponent<NewBehaviourScript1>();
         // Range(0, 7) gives 0–6, one for each of the seven child prefabs.
         rand = Random.Range(0, 7);
         switch (rand)
@@ -58,6 +60,7 @@ public class childAppear : MonoBehaviour {
         {
             boxcol.enabled = false;
             an.enabled = true;
+            dt.castleshit++;
         }
 	}
     void ChildInst(Animator kid, Transform pos)
@@ -80,6 +83,11 @@ public class childAppear : MonoBehaviour {
     {
         if (other.CompareTag("Player"))
         {
+            // Passed with the castle left standing.
+            if (!an.enabled)
+            {
+                dt.castlemiss++;
+            }
             PlayehIn = false;
         }
     }

@@ -10,10 +10,12 @@ public class girlBeh : MonoBehaviour {
     public string nameanim;
     Animator an;
     bool PlayeIn;
+    NewBehaviourScript1 dt;
     // Use this for initialization
     void Start () {
         an = GetComponent<Animator>();
         boxcol = GetComponent<BoxCollider>();
+        dt = GameObject.FindGameObjectWithTag("Datas").GetComponent<NewBehaviourScript1>();
         // The serialized value is overwritten, so "Ass" is always the bool used.
         nameanim = "Ass";
     }
@@ -40,6 +42,7 @@ public class girlBeh : MonoBehaviour {
                     break;
             }
             an.SetBool(nameanim, true);
+            dt.asshit++;
             // Disabling the collider stops OnTriggerStay from setting PlayeIn again, so the girl
             // reacts only once.
             boxcol.enabled = false;
@@ -57,6 +60,11 @@ public class girlBeh : MonoBehaviour {
     {
         if (other.CompareTag("Player"))
         {
+            // Passed without a slap.
+            if (!an.GetBool(nameanim))
+            {
+                dt.assmiss++;
+            }
             PlayeIn = false;
         }
     }

@@ -199,6 +199,11 @@ public class menubeh : MonoBehaviour
 		if (rb.enabled == true) 
 		{
 			dt.meters += Time.deltaTime * dt.speed;
+			// Metres run in the air count as jump metres.
+			if (!rb.Grounded) 
+			{
+				dt.jumpmeters += Time.deltaTime * dt.speed;
+			}
 		}
 
 		// The && binds tighter than ||. Any frame with homefilter active hides the player, while

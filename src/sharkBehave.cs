@@ -45,6 +45,7 @@ public class sharkBehave : MonoBehaviour
 		if (CrossPlatformInputManager.GetButtonDown ("React") && PleayhIn == true && secounter == 0) 
 		{
 			anim.SetTrigger ("Hitted");
+			dt.sharkhit++;
 			// The int range (0, 2) gives 0 or 1, choosing between the two spawn prefabs with equal
 			// odds.
 			int temp = Random.Range (0, 2);
