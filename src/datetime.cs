@@ -205,7 +205,6 @@ public class datetime : MonoBehaviour
       this.missioncounter++;
       PlayerPrefs.SetInt("mc", this.missioncounter);
       this.missionc.SetActive(true);
-      PlayerPrefs.SetInt("mc", this.missioncounter++);
       // The reward is level times a multiplier, divided by 4 with integer division. At level 5: no
       // boost gives 5*100/4 = 125, double gives 250, triple gives 375, and both give 750. At level
       // 1 the base pay is 25. At level 0 it is 0.

@@ -20,7 +20,7 @@ public class pissGenerator : MonoBehaviour
                 attention.SetActive(true);
             }
         }
-        else if (bm.issharkrep == 1)
+        else if (bm.ispissworld == 1)
         {
             if (Random.Range(0, 9) < 8)
             {
