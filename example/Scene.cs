@@ -281,10 +281,10 @@ public static class Scene
 		{
 			missions row = Add<missions>(Label(rows[i], progress, rows[i] + ":").gameObject);
 			Flag(row, i);
-			row.minval = 0; row.maxval = maxes[i]; row.donesign = " done";
+			row.minval = i < 4 ? 0 : 1; row.maxval = maxes[i]; row.donesign = " done";
 			missions1 row1 = Add<missions1>(Label(rows[i] + " best", progress, rows[i] + ":").gameObject);
 			Flag(row1, i);
-			row1.minval = 0; row1.maxval = maxes[i] * 10; row1.donesign = " done";
+			row1.minval = i < 4 ? 0 : 1; row1.maxval = maxes[i] * 10; row1.donesign = " done";
 		}
 		Add<statustext>(Label("status", progress, "новичк").gameObject);
 		Add<newscr>(Label("statusvalue", progress, "0").gameObject);

@@ -59,4 +59,35 @@ public class DuelTests
 		Assert.False(g.Shown("home") || g.Shown("deathmenu"));
 		Assert.True(Game.Get<menubeh>("menudata").isplay);
 	}
+
+	[Fact]
+	public void Duel_timer_a_fill_of_80_or_more_when_the_6_s_run_out_wins()
+	{
+		var g = Duel();
+		var slider = GameObject.Find("Slider").GetComponent<UnityEngine.UI.Slider>();
+		for (int i = 0; i < 300 && g.dt.lasthit; i++)
+			g.Do(slider.value < 85 ? "TapSpacePunch" : "wait 0.034");
+		Assert.True(g.dt.willwin);
+		Assert.InRange(GameObject.FindGameObjectWithTag("Father").GetComponent<batyacounter>().timer, -0.1f, 0f);
+	}
+
+	[Fact]
+	public void Police_wins_by_himself_and_jesus_sends_a_nimb()
+	{
+		var g = Duel(("choosed", 2));
+		Assert.Equal("police", g.player.name);
+		g.Do("wait 2.1");
+		Assert.True(g.dt.willwin && !g.dt.lasthit);
+		Assert.Equal(1, g.dt.batyahit);
+		g.Do("touch Player Father");
+		Assert.Equal((10, 1), (g.dt.coins, g.dt.batyahit));
+
+		g = Duel(("choosed", 3));
+		for (int i = 0; i < 60 && g.dt.lasthit; i++) g.Do("TapSpacePunch");
+		Assert.True(g.dt.willwin);
+		Assert.Equal(1, g.dt.batyahit);
+		g.Do("touch nimb Father");
+		Assert.Contains("Die", GameObject.FindGameObjectWithTag("Father").GetComponent<Animator>().triggers);
+		Assert.True(Game.Played("jesusbpunch"));
+	}
 }

@@ -27,7 +27,7 @@ public class Game
 	/// <summary>A game past the first start and the tutorial (launch count 3), at the home screen.</summary>
 	public static Game Home(int seed = 1, params (string key, int value)[] saved)
 	{
-		return new Game(seed, saved.Concat(new[] { ("lounchiter", 2), ("eng", 1), ("sfx", 1), ("music", 1) }).ToArray());
+		return new Game(seed, new[] { ("lounchiter", 2), ("eng", 1), ("sfx", 1), ("music", 1) }.Concat(saved).ToArray());
 	}
 
 	public Game Do(params string[] lines)
