@@ -249,6 +249,7 @@ public static class Scene
 			bb.myww = codes[i]; bb.f = Art("unselected"); bb.s = Art("selected");
 			bb.img = button.GetComponent<Image>();
 			bb.txt = Words(presses[i] + " buy", button, "buy?", "купить?", "¿comprar?", "acheter ?", "买？");
+			bb.txt.gameObject.SetActive(false);
 			bb.pricetxt = Label(presses[i] + " price", button, prices[i].ToString());
 			icons[i] = Add<Image>(Obj(codes[i] + " icon", boosts));
 		}
@@ -275,7 +276,7 @@ public static class Scene
 
 		GameObject progress = mb.achievmenu = Screen("progress", ui);
 		Words("progresstitle", progress, "progress", "достижения", "progreso", "progrès", "进度");
-		string[] rows = { "castles", "butts", "metres", "chairs", "fathers", "water metres", "sharks" };
+		string[] rows = { "castles", "butts", "distance", "chairs", "fathers", "water metres", "sharks" };
 		int[] maxes = { 100, 100, 10000, 50, 30, 1000, 50 };
 		for (int i = 0; i < rows.Length; i++)
 		{
