@@ -49,8 +49,7 @@ namespace GooglePlayGames
 {
 	public static class PlayGamesPlatform
 	{
-		public static bool active;
-		public static void Activate() { active = true; }
+		public static void Activate() { }
 	}
 }
 

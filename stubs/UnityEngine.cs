@@ -201,7 +201,6 @@ namespace UnityEngine
 	{
 		public float x, y, z;
 		public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
-		public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
 		public static Vector3 right { get { return new Vector3(1, 0, 0); } }
 		public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
 		public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
@@ -282,7 +281,6 @@ namespace UnityEngine
 		public static void SetInt(string key, int value) { values[key] = value.ToString(CultureInfo.InvariantCulture); }
 		public static float GetFloat(string key) { return values.TryGetValue(key, out string v) && float.TryParse(v, NumberStyles.Float, CultureInfo.InvariantCulture, out float f) ? f : 0f; }
 		public static void SetFloat(string key, float value) { values[key] = value.ToString("R", CultureInfo.InvariantCulture); }
-		public static bool HasKey(string key) { return values.ContainsKey(key); }
 		public static void DeleteAll() { values.Clear(); }
 		public static void Load(string path)
 		{
