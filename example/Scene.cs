@@ -265,11 +265,6 @@ public static class Scene
 			bv.comps = sm; bv.f = Art("pack"); bv.s = Art("pack selected");
 			bv.img = button.GetComponent<Image>();
 			bv.txt = Label(packs[i] + " price", button, packs[i].Substring(1) + " coins");
-			if (i == 0)
-			{
-				coinpurse cp = Add<coinpurse>(button);
-				cp.sp = sm; cp.elementid = 0; cp.bname = "b500"; cp.id = "coins500";
-			}
 		}
 		sm.warnbanner = Words("warnbanner", coinshop, "no video now", "видео нет", "no hay vídeo", "pas de vidéo", "没有视频").gameObject;
 		Press("PlayVideo", coinshop); Press("resetbutt", coinshop); Press("ShopBack1", coinshop);

@@ -14,7 +14,7 @@ public class Game
 	{
 		PlayerPrefs.DeleteAll();
 		foreach (var (key, value) in saved) PlayerPrefs.SetInt(key, value);
-		Store.paid = false;
+		Store.paid = false; Store.asked.Clear();
 		UnityEngine.Advertisements.Advertisement.next = null;
 		AppLovin.ready = false;
 		AudioSource.played.Clear();
