@@ -62,6 +62,7 @@ public class NewBehaviourScript1 : MonoBehaviour
 	public int pissing;
 	public float meters;
 	public float ameters;
+	float savedmeters;
 	public float watermeters;
 	public int voskres;
 
@@ -205,13 +206,14 @@ public bool LoadResultsGlobal()
 	
     
     /// <summary>
-    /// Each call adds the current run's meters to the total, so calling it twice for one run counts
-    /// that run twice.
+    /// Saves the progress; each call adds to the total only the meters run since this run's
+    /// previous call.
     /// </summary>
     public bool SaveResultsGlobal()
 	{
         PlayerPrefs.SetFloat ("record", record);
-			ameters += meters;
+			ameters += meters - savedmeters;
+			savedmeters = meters;
 		Debug.Log (ameters);
 		Debug.Log ("msaved");
 		PlayerPrefs.SetInt("lounchiter", lounchiter);

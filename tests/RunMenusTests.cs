@@ -76,6 +76,9 @@ public class RunMenusTests
 		Assert.Equal(loads + 1, Engine.loads);
 		Assert.Equal((0, 1), (PlayerPrefs.GetInt("dc"), PlayerPrefs.GetInt("sd")));
 		Assert.True(g.Shown("home"));
+		// the total distance counts the run once: the record holds its metres at the last save
+		Assert.Equal(PlayerPrefs.GetFloat("record"), PlayerPrefs.GetFloat("meters"));
+		Assert.True(PlayerPrefs.GetFloat("meters") > 0);
 	}
 
 	[Fact]
