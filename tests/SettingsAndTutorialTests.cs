@@ -12,7 +12,9 @@ public class SettingsAndTutorialTests
 		Assert.Equal("off", GameObject.Find("soundactive").GetComponent<Image>().sprite.name);
 		Assert.Equal(0f, GameObject.Find("ahN").GetComponent<AudioSource>().volume);
 		Assert.False(GameObject.Find("menutheme").GetComponent<AudioSource>().enabled);
+		AudioSource.played.Clear();
 		g.Do("soundactive", "musicactive", "wait 0.1");
+		Assert.Contains(AudioSource.played, p => p.StartsWith("menutheme ") && p.EndsWith(" on menutheme"));
 		Assert.Equal((1, 1, 1, 1), (g.dt.issfx, g.dt.ismusic, PlayerPrefs.GetInt("sfx"), PlayerPrefs.GetInt("music")));
 		Assert.Equal("on", GameObject.Find("musicactive").GetComponent<Image>().sprite.name);
 		Assert.Equal(0.9f, GameObject.Find("ahN").GetComponent<AudioSource>().volume);
