@@ -17,7 +17,7 @@ namespace UnityEngine.UI
 	public class Button : Behaviour
 	{
 		public bool interactable = true;
-		public bool IsActive() { return enabled && gameObject.activeInHierarchy; }
+		public bool IsActive() { return isActiveAndEnabled; }
 	}
 
 	public class Slider : Behaviour

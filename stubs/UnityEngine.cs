@@ -162,6 +162,7 @@ namespace UnityEngine
 	public class Behaviour : Component
 	{
 		public bool enabled = true;
+		public bool isActiveAndEnabled { get { return enabled && go.activeInHierarchy; } }
 	}
 
 	public class MonoBehaviour : Behaviour
@@ -337,7 +338,7 @@ namespace UnityEngine
 		void Record(AudioClip c)
 		{
 			// Only what a player would hear: an enabled source on an active object, not muted.
-			if (!enabled || !go.activeInHierarchy || volume <= 0f) return;
+			if (!isActiveAndEnabled || volume <= 0f) return;
 			isPlaying = true;
 			played.Add((c != null ? c.name : "?") + " on " + go.name);
 		}
