@@ -9,6 +9,7 @@ using System.Collections.Generic;
 
 public class childBeh : MonoBehaviour {
     AudioSource sourceplease;
+    float volume;
     public AudioClip cry0;
     public AudioClip cry1;
     public Transform point;
@@ -42,12 +43,13 @@ public class childBeh : MonoBehaviour {
                 break;
         }
         sourceplease = GetComponent<AudioSource>();
+        volume = sourceplease.volume;
     }
 	
 	// Update is called once per frame
 	void Update () {
-        // With sound effects off, the source is muted and disabled; it is only switched back on,
-        // with its volume still 0, once issfx is nonzero again.
+        // With sound effects off, the source is muted and disabled; once issfx is nonzero again it is
+        // switched back on at the volume it started with.
         if (dt.issfx == 0 && sourceplease.volume != 0)
         {
             sourceplease.volume = 0;
@@ -56,7 +58,7 @@ public class childBeh : MonoBehaviour {
         else if (dt.issfx != 0)
         {
             sourceplease.enabled = true;
-
+            sourceplease.volume = volume;
         }
         // The bool named nameanim stops this from firing twice for the same child.
         if (CrossPlatformInputManager.GetButtonDown("React") && !an.GetBool(nameanim) && castle.PlayehIn)

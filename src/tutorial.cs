@@ -41,7 +41,7 @@ public class tutorial : MonoBehaviour
         }
         if (CrossPlatformInputManager.GetButtonDown("TutBack"))
         {
-            pussy = pussy - 2;
+            pussy = Mathf.Max(pussy - 2, 0);
             CrossPlatformInputManager.SetButtonDown("TutNext");
         }
         if (CrossPlatformInputManager.GetButtonDown("TutNext"))

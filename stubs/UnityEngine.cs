@@ -250,6 +250,7 @@ namespace UnityEngine
 		public static float Round(float f) { return (float)Math.Round(f, MidpointRounding.ToEven); }
 		public static int RoundToInt(float f) { return (int)Math.Round(f, MidpointRounding.ToEven); }
 		public static float Clamp01(float f) { return f < 0 ? 0 : f > 1 ? 1 : f; }
+		public static int Max(int a, int b) { return Math.Max(a, b); }
 	}
 
 	public static class Random

@@ -22,6 +22,8 @@ public class SettingsAndTutorialTests
 		g.Do("Play", "wait 0.1");
 		Assert.True(GameObject.Find("maintheme0").GetComponent<AudioSource>().enabled);
 		Assert.False(GameObject.Find("menutheme").GetComponent<AudioSource>().enabled);
+		g.Do("touch Player castle", "TapSpacePunch");
+		Assert.Contains(AudioSource.played, p => p.StartsWith("cry"));
 	}
 
 	[Fact]
@@ -33,7 +35,9 @@ public class SettingsAndTutorialTests
 		Assert.False(Game.Get<menubeh>("menudata").isplay);
 		Button shop = GameObject.Find("menudata").GetComponent<tutorial>().two;
 		Assert.False(shop.interactable);
-		for (int i = 1; i <= 10; i++)
+		g.Do("TutNext", "TutBack", "wait 0.04");
+		Assert.True(g.Shown("slide1"));
+		for (int i = 2; i <= 10; i++)
 		{
 			g.Do("TutNext");
 			Assert.True(g.Shown("slide" + i) && !g.Shown("slide" + (i - 1)), "slide " + i);
