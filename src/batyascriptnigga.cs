@@ -15,7 +15,8 @@ public class batyascriptnigga : MonoBehaviour
 	{
 		if (dt == null) 
 		{
-			dt = GameObject.FindGameObjectWithTag ("Datas").GetComponent<NewBehaviourScript1> ();
+			GameObject data = GameObject.FindGameObjectWithTag ("Datas");
+			if (data != null) dt = data.GetComponent<NewBehaviourScript1> ();
 		}
 	}
 

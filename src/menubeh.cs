@@ -138,9 +138,10 @@ public class menubeh : MonoBehaviour
 	// Update is called once per frame
 	void Update () 
 	{
-		// Only one music source should play at a time. Menu music is turned back on when music is
-		// enabled and neither source is on, and both are silenced when ismusic becomes 0.
-		if (dt.ismusic == 1 && menuau.enabled == false && gameau.enabled == false) 
+		// Only one music source should play at a time. When music is enabled and neither source is
+		// on, menu music is turned back on, or game music during a run; both are silenced when
+		// ismusic becomes 0.
+		if (dt.ismusic == 1 && menuau.enabled == false && gameau.enabled == false && !isplay) 
 		{
 			menuau.enabled = true;
 		} 

@@ -60,13 +60,13 @@ public class shopmenu : MonoBehaviour
                             }
                         }
                     });
+                    PlayerPrefs.SetInt("adss", 1);
                 }
                 else
                 {
                     warnbanner.SetActive(true);
                     bm.systemnoize.PlayOneShot(bm.error);
                 }
-                PlayerPrefs.SetInt("adss", 1);
             }
             else if (PlayerPrefs.GetInt("adss") == 1)
             {
