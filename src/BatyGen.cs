@@ -30,7 +30,7 @@ public class BatyGen : MonoBehaviour
         if (timer <= 0)
         {
             timer = interval;
-            current = (GameObject)Instantiate(father, point.position, point.rotation);
+            current = Instantiate(father, point.position, point.rotation);
             // The run speed is kept, as pissingBehave does, so the duel's end can put it back.
             if (dt.speed > dt.temp_speed)
             {

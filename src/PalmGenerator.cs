@@ -10,7 +10,7 @@ public class PalmGenerator : MonoBehaviour
         // time (1 - 0.9³ ≈ 0.271).
         if (Random.Range(0, 10) == 1 || Random.Range(0, 10) == 8 || Random.Range(0, 10) == 7)
         {
-            GameObject tmp = (GameObject)Instantiate(palm, transform.position, transform.rotation);
+            GameObject tmp = Instantiate(palm, transform.position, transform.rotation);
             // The palm is parented to this object, so it is destroyed along with the segment.
             tmp.transform.parent = gameObject.transform;
         }

@@ -17,7 +17,7 @@ public class SharkGenerator : MonoBehaviour
             // shop repellent flag is 0.
             if (Random.Range(0, 9) < 4)
             {
-                GameObject tmp = (GameObject)Instantiate(shark, transform.position, transform.rotation);
+                GameObject tmp = Instantiate(shark, transform.position, transform.rotation);
                 tmp.transform.parent = gameObject.transform;
                 attention.SetActive(true);
             }

@@ -190,7 +190,7 @@ public class batyacounter : MonoBehaviour {
                 planim.SetBool("IsIdle", false);
                 dt.batyahit++;
                 Debug.Log(dt.batyahit + " batyas");
-                Rigidbody tmp = Instantiate(nimb, planim.gameObject.transform.position, transform.rotation) as Rigidbody;
+                Instantiate(nimb, planim.gameObject.transform.position, transform.rotation);
                 dt.willwin = true;
                 dt.lasthit = false;
                 dt.anim.SetBool("Stopped", false);

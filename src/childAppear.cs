@@ -67,7 +67,7 @@ public class childAppear : MonoBehaviour {
     {
         // The child is parented to the castle, so childBeh can find childAppear through
         // transform.parent.
-        GameObject cloninChild = (GameObject)Instantiate(kid.gameObject, pos.position, pos.rotation);
+        GameObject cloninChild = Instantiate(kid.gameObject, pos.position, pos.rotation);
         cloninChild.transform.parent = gameObject.transform;
     }
     void OnTriggerStay(Collider other)

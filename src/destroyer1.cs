@@ -30,7 +30,7 @@ public class destroyer1 : MonoBehaviour
         if (other.CompareTag(tag0) && rnd != 2 && rnd != 3 && rnd != 4)
         {
             Destroy(other.gameObject);
-            GameObject go = (GameObject)Instantiate(world, genpoint.transform.position, genpoint.transform.rotation);
+            Instantiate(world, genpoint.transform.position, genpoint.transform.rotation);
             dt.counter++;
             // Each segment is 61.26 units long along x, so the spawn point moves forward by one
             // segment.
@@ -40,21 +40,21 @@ public class destroyer1 : MonoBehaviour
         else if (other.CompareTag(tag0) && rnd == 2)
         {
             Destroy(other.gameObject);
-            GameObject go = (GameObject)Instantiate(watworld, genpoint.transform.position, genpoint.transform.rotation);
+            Instantiate(watworld, genpoint.transform.position, genpoint.transform.rotation);
             dt.counter++;
             genpoint.transform.position += new Vector3(61.26f, 0, 0);
         }
         else if (other.CompareTag(tag0) && rnd == 3)
         {
             Destroy(other.gameObject);
-            GameObject go = (GameObject)Instantiate(world1, genpoint.transform.position, genpoint.transform.rotation);
+            Instantiate(world1, genpoint.transform.position, genpoint.transform.rotation);
             dt.counter++;
             genpoint.transform.position += new Vector3(61.26f, 0, 0);
         }
         else if (other.CompareTag(tag0) && rnd == 4)
         {
             Destroy(other.gameObject);
-            GameObject go = (GameObject)Instantiate(world2, genpoint.transform.position, genpoint.transform.rotation);
+            Instantiate(world2, genpoint.transform.position, genpoint.transform.rotation);
             dt.counter++;
             genpoint.transform.position += new Vector3(61.26f, 0, 0);
         }

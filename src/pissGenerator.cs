@@ -16,7 +16,7 @@ public class pissGenerator : MonoBehaviour
             if (Random.Range(0, 9) < 4)
             {
                 GameObject sd = Instantiate(piss, gameObject.transform.position, gameObject.transform.rotation);
-                sd.transform.parent = gameObject.gameObject.transform;
+                sd.transform.parent = gameObject.transform;
                 attention.SetActive(true);
             }
         }
@@ -25,7 +25,7 @@ public class pissGenerator : MonoBehaviour
             if (Random.Range(0, 9) < 8)
             {
                 GameObject sdd = Instantiate(piss, gameObject.transform.position, gameObject.transform.rotation);
-                sdd.transform.parent = gameObject.gameObject.transform;
+                sdd.transform.parent = gameObject.transform;
                 attention.SetActive(true);
             }
 

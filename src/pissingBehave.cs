@@ -59,7 +59,7 @@ public class pissingBehave : MonoBehaviour
 			// countdown.
 			if (timer < 4 && timer > 2 && waspissed == false) 
 			{
-				GameObject pis = (GameObject)Instantiate (pisses, anim.gameObject.transform.position, anim.gameObject.transform.rotation);
+				Instantiate (pisses, anim.gameObject.transform.position, anim.gameObject.transform.rotation);
 				waspissed = true;
 			}
 		}

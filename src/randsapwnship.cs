@@ -20,19 +20,19 @@ public class randsapwnship : MonoBehaviour
 
 		if (rand == 0)
 		{
-			GameObject ships = (GameObject)Instantiate (ship0, point.position, point.rotation);
+			GameObject ships = Instantiate (ship0, point.position, point.rotation);
 			ships.transform.parent = gameObject.transform;
 		}
 
 		if (rand == 1)
 		{
-			GameObject ships = (GameObject)Instantiate (ship1, point.position, point.rotation);
+			GameObject ships = Instantiate (ship1, point.position, point.rotation);
 			ships.transform.parent = gameObject.transform;
 		}
 
 		if (rand == 2)
 		{
-			GameObject ships = (GameObject)Instantiate (ship2, point.position, point.rotation);
+			GameObject ships = Instantiate (ship2, point.position, point.rotation);
 			ships.transform.parent = gameObject.transform;
 		}
 	}
