@@ -11,7 +11,7 @@ public class datetime : MonoBehaviour
 {
   private int startcoins;
 
-  private int startslaps;
+  private int startcount;
 
   private int startsharkhs;
 
@@ -126,7 +126,7 @@ public class datetime : MonoBehaviour
 
       if(this.mch == 4 && !this.iscomplit)
       {
-        this.Сlumsy();
+        this.Clumsy();
       }
 
       if(this.mch == 5 && !this.iscomplit)
@@ -623,7 +623,7 @@ public class datetime : MonoBehaviour
   {
     if(this.a == 0)
     {
-      this.startslaps = this.dt.castleshit;
+      this.startcount = this.dt.castleshit;
       // Targets are multiples of 5: 30 to 50, then 70 to 100, then 100 to 120.
       if(this.dt.level < 10)
       {
@@ -680,17 +680,17 @@ public class datetime : MonoBehaviour
       Debug.Log(this.missionexplain);
     }
 
-    if(this.dt.castleshit - this.startslaps >= this.rand && !this.win())
+    if(this.dt.castleshit - this.startcount >= this.rand && !this.win())
     {
       this.win();
     }
       else 
-    if(this.dt.castleshit - this.startslaps < this.rand && CrossPlatformInputManager.GetButtonDown("HomeMenu1") && !this.Lose())
+    if(this.dt.castleshit - this.startcount < this.rand && CrossPlatformInputManager.GetButtonDown("HomeMenu1") && !this.Lose())
     {
       this.Lose();
     }
 
-    return this.dt.castleshit - this.startslaps;
+    return this.dt.castleshit - this.startcount;
   }
 
   /// <summary>
@@ -701,7 +701,7 @@ public class datetime : MonoBehaviour
   {
     if(this.a == 0)
     {
-      this.startslaps = this.dt.asshit;
+      this.startcount = this.dt.asshit;
       if(this.dt.level < 10)
       {
         do
@@ -757,17 +757,17 @@ public class datetime : MonoBehaviour
       Debug.Log(this.missionexplain);
     }
 
-    if(this.dt.asshit - this.startslaps >= this.rand && !this.win())
+    if(this.dt.asshit - this.startcount >= this.rand && !this.win())
     {
       this.win();
     }
       else 
-    if(this.dt.asshit - this.startslaps < this.rand && CrossPlatformInputManager.GetButtonDown("HomeMenu1") && !this.Lose())
+    if(this.dt.asshit - this.startcount < this.rand && CrossPlatformInputManager.GetButtonDown("HomeMenu1") && !this.Lose())
     {
       this.Lose();
     }
 
-    return this.dt.asshit- this.startslaps;
+    return this.dt.asshit- this.startcount;
   }
 
   /// <summary>
@@ -777,7 +777,7 @@ public class datetime : MonoBehaviour
   {
     if(this.a == 0)
     {
-      this.startslaps = this.dt.sharkhit;
+      this.startcount = this.dt.sharkhit;
       // The upper bound 15 is excluded, so below level 10 the only possible targets are 5 and 10.
       // The middle band gives 15, 20 or 25, and the top band gives 30, 35 or 40.
       if(this.dt.level < 10)
@@ -835,17 +835,17 @@ public class datetime : MonoBehaviour
       Debug.Log(this.missionexplain);
     }
 
-    if(this.dt.sharkhit - this.startslaps >= this.rand && !this.win())
+    if(this.dt.sharkhit - this.startcount >= this.rand && !this.win())
     {
       this.win();
     }
       else 
-    if(this.dt.sharkhit - this.startslaps < this.rand && CrossPlatformInputManager.GetButtonDown("HomeMenu1") && !this.Lose())
+    if(this.dt.sharkhit - this.startcount < this.rand && CrossPlatformInputManager.GetButtonDown("HomeMenu1") && !this.Lose())
     {
       this.Lose();
     }
 
-    return this.dt.sharkhit - this.startslaps;
+    return this.dt.sharkhit - this.startcount;
   }
 
   /// <summary>
@@ -902,7 +902,7 @@ public class datetime : MonoBehaviour
   {
     if(this.a == 0)
     {
-      this.startslaps = this.dt.batyahit;
+      this.startcount = this.dt.batyahit;
       // Only even draws are kept. Below level 10 the target is 2 or 4. From 10 to 19, Range(5, 7)
       // can give only 6. From 20 up the target is 8, 10 or 12.
       if(this.dt.level < 10)
@@ -959,17 +959,17 @@ public class datetime : MonoBehaviour
       Debug.Log(this.missionexplain);
     }
 
-    if(this.dt.batyahit - this.startslaps >= this.rand && !this.win())
+    if(this.dt.batyahit - this.startcount >= this.rand && !this.win())
     {
       this.win();
     }
       else 
-    if(this.dt.batyahit - this.startslaps < this.rand && CrossPlatformInputManager.GetButtonDown("HomeMenu1") && !this.Lose())
+    if(this.dt.batyahit - this.startcount < this.rand && CrossPlatformInputManager.GetButtonDown("HomeMenu1") && !this.Lose())
     {
       this.Lose();
     }
 
-    return this.dt.batyahit- this.startslaps;
+    return this.dt.batyahit- this.startcount;
   }
 
   /// <summary>
@@ -979,7 +979,7 @@ public class datetime : MonoBehaviour
   {
     if(this.a == 0)
     {
-      this.startslaps = Convert.ToInt32(this.dt.meters);
+      this.startcount = Convert.ToInt32(this.dt.meters);
       // Below level 20 the targets go in steps of 50: 500 to 700, then 1000 to 1500. From level 20
       // up they go in steps of 100, from 2000 to 3000.
       if(this.dt.level < 10)
@@ -1036,17 +1036,17 @@ public class datetime : MonoBehaviour
       Debug.Log(this.missionexplain);
     }
 
-    if(Convert.ToInt32(this.dt.meters) - this.startslaps >= this.rand && !this.win())
+    if(Convert.ToInt32(this.dt.meters) - this.startcount >= this.rand && !this.win())
     {
       this.win();
     }
       else 
-    if(Convert.ToInt32(this.dt.meters) - this.startslaps < this.rand && CrossPlatformInputManager.GetButtonDown("HomeMenu1") && !this.Lose())
+    if(Convert.ToInt32(this.dt.meters) - this.startcount < this.rand && CrossPlatformInputManager.GetButtonDown("HomeMenu1") && !this.Lose())
     {
       this.Lose();
     }
 
-    return Convert.ToInt32(Mathf.Round(this.dt.meters)) - this.startslaps;
+    return Convert.ToInt32(Mathf.Round(this.dt.meters)) - this.startcount;
   }
 
   /// <summary>
@@ -1056,7 +1056,7 @@ public class datetime : MonoBehaviour
   {
     if(this.a == 0)
     {
-      this.startslaps = this.dt.pissing;
+      this.startcount = this.dt.pissing;
       // Every integer is divisible by 1, so each loop ends on its first draw. The targets are 1 to
       // 4, 5 to 6 and 7 to 10.
       if(this.dt.level < 10)
@@ -1113,17 +1113,17 @@ public class datetime : MonoBehaviour
       Debug.Log(this.missionexplain);
     }
 
-    if(this.dt.pissing - this.startslaps >= this.rand && !this.win())
+    if(this.dt.pissing - this.startcount >= this.rand && !this.win())
     {
       this.win();
     }
       else 
-    if(this.dt.pissing - this.startslaps < this.rand && CrossPlatformInputManager.GetButtonDown("HomeMenu1") && !this.Lose())
+    if(this.dt.pissing - this.startcount < this.rand && CrossPlatformInputManager.GetButtonDown("HomeMenu1") && !this.Lose())
     {
       this.Lose();
     }
 
-    return this.dt.pissing - this.startslaps;
+    return this.dt.pissing - this.startcount;
   }
 
   /// <summary>
@@ -1136,7 +1136,7 @@ public class datetime : MonoBehaviour
     {
       // This baseline holds the count from before the mission, so earlier pissing does not count
       // against it.
-      this.startslaps = this.dt.pissing;
+      this.startcount = this.dt.pissing;
       if(this.dt.langbyte == 0)
       {
         this.missionexplain = "Shy one: do not piss on public... pussy!";
@@ -1165,12 +1165,12 @@ public class datetime : MonoBehaviour
       Debug.Log(this.missionexplain);
     }
 
-    if(this.dt.pissing > this.startslaps && !this.Lose())
+    if(this.dt.pissing > this.startcount && !this.Lose())
     {
       this.Lose();
     }
       else 
-    if(this.dt.pissing == this.startslaps && CrossPlatformInputManager.GetButtonDown("HomeMenu1") && !this.win())
+    if(this.dt.pissing == this.startcount && CrossPlatformInputManager.GetButtonDown("HomeMenu1") && !this.win())
     {
       this.win();
     }
@@ -1183,7 +1183,7 @@ public class datetime : MonoBehaviour
   {
     if(this.a == 0)
     {
-      this.startslaps = this.dt.bedsjump;
+      this.startcount = this.dt.bedsjump;
       // Below level 10 the target is 5 or 10. The middle band gives 10, 15 or 20, and from 20 up
       // it is 25 or 30.
       if(this.dt.level < 10)
@@ -1241,24 +1241,20 @@ public class datetime : MonoBehaviour
       Debug.Log(this.missionexplain);
     }
 
-    if(this.dt.bedsjump - this.startslaps >= this.rand && !this.win())
+    if(this.dt.bedsjump - this.startcount >= this.rand && !this.win())
     {
       this.win();
     }
       else 
-    if(this.dt.bedsjump - this.startslaps < this.rand && CrossPlatformInputManager.GetButtonDown("HomeMenu1") && !this.Lose())
+    if(this.dt.bedsjump - this.startcount < this.rand && CrossPlatformInputManager.GetButtonDown("HomeMenu1") && !this.Lose())
     {
       this.Lose();
     }
 
-    return this.dt.bedsjump - this.startslaps;
+    return this.dt.bedsjump - this.startcount;
   }
 
-  /// <summary>
-  /// The first letter of this method's name is a Cyrillic character. Update calls it by that exact
-  /// name, so retyping it with a Latin C gives a method that is never called.
-  /// </summary>
-  public void Сlumsy()
+  public void Clumsy()
   {
     if(this.a == 0)
     {

@@ -15,8 +15,8 @@ public class pissGenerator : MonoBehaviour
             Debug.Log("regularpiss");
             if (Random.Range(0, 9) < 4)
             {
-                GameObject sd = Instantiate(piss, gameObject.transform.position, gameObject.transform.rotation);
-                sd.transform.parent = gameObject.transform;
+                GameObject oldman = Instantiate(piss, gameObject.transform.position, gameObject.transform.rotation);
+                oldman.transform.parent = gameObject.transform;
                 attention.SetActive(true);
             }
         }
@@ -24,8 +24,8 @@ public class pissGenerator : MonoBehaviour
         {
             if (Random.Range(0, 9) < 8)
             {
-                GameObject sdd = Instantiate(piss, gameObject.transform.position, gameObject.transform.rotation);
-                sdd.transform.parent = gameObject.transform;
+                GameObject oldman = Instantiate(piss, gameObject.transform.position, gameObject.transform.rotation);
+                oldman.transform.parent = gameObject.transform;
                 attention.SetActive(true);
             }
 

@@ -8,7 +8,7 @@ public class playeraudio : MonoBehaviour
     AudioSource audioplay;
     private NewBehaviourScript1 dt;
     private Animator anim;
-    private float tier;
+    private float timer;
     private byte counter;
     // Start is called before the first frame update
     void Start()
@@ -16,35 +16,35 @@ public class playeraudio : MonoBehaviour
         dt = GameObject.FindGameObjectWithTag("Datas").GetComponent<NewBehaviourScript1>();
         audioplay = GetComponent<AudioSource>();
         anim = GetComponent<Animator>();
-        tier = 0;
+        timer = 0;
         counter = 0;
     }
 
     // Update is called once per frame
     void Update()
     {
-        tier = tier + Time.deltaTime;
+        timer = timer + Time.deltaTime;
         if (!anim.GetBool("death") && dt.issfx==1)
         {
-            if (tier > 10 && counter == 0)
+            if (timer > 10 && counter == 0)
             {
                 audioplay.PlayOneShot(xclip1);
                 counter++;
             }
-            else if (tier > 35f && counter == 1)
+            else if (timer > 35f && counter == 1)
             {
                 audioplay.PlayOneShot(xclip1);
                 counter++;
             }
-            else if (tier > 50f && counter == 2)
+            else if (timer > 50f && counter == 2)
             {
                 audioplay.PlayOneShot(xclip0);
                 counter++;
             }
-            else if (tier > 85f && counter == 3)
+            else if (timer > 85f && counter == 3)
             {
                 audioplay.PlayOneShot(xclip2);
-                tier = 0;
+                timer = 0;
                 counter = 0;
             }
         }

@@ -4,7 +4,7 @@ using UnityStandardAssets.CrossPlatformInput;
 
 public class tutorial : MonoBehaviour
 {
-    public int pussy;
+    public int slidecounter;
     public Button one, two, and, hay;
     private menubeh mb;
     private NewBehaviourScript1 dt;
@@ -12,7 +12,7 @@ public class tutorial : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        pussy = 0;
+        slidecounter = 0;
         mb = GameObject.FindGameObjectWithTag("menudata").GetComponent<menubeh>();
         dt = GameObject.FindGameObjectWithTag("Datas").GetComponent<NewBehaviourScript1>();
     }
@@ -41,12 +41,12 @@ public class tutorial : MonoBehaviour
         }
         if (CrossPlatformInputManager.GetButtonDown("TutBack"))
         {
-            pussy = Mathf.Max(pussy - 2, 0);
+            slidecounter = Mathf.Max(slidecounter - 2, 0);
             CrossPlatformInputManager.SetButtonDown("TutNext");
         }
         if (CrossPlatformInputManager.GetButtonDown("TutNext"))
         {
-            switch (pussy)
+            switch (slidecounter)
             {
                 case 0:
                     slide1.SetActive(true);
@@ -59,7 +59,7 @@ public class tutorial : MonoBehaviour
                     slide8.SetActive(false);
                     slide9.SetActive(false);
                     slide10.SetActive(false);
-                    pussy++;
+                    slidecounter++;
                     break;
                 case 1:
                     slide1.SetActive(false);
@@ -72,7 +72,7 @@ public class tutorial : MonoBehaviour
                     slide8.SetActive(false);
                     slide9.SetActive(false);
                     slide10.SetActive(false);
-                    pussy++;
+                    slidecounter++;
                     break;
                 case 2:
                     slide1.SetActive(false);
@@ -85,7 +85,7 @@ public class tutorial : MonoBehaviour
                     slide8.SetActive(false);
                     slide9.SetActive(false);
                     slide10.SetActive(false);
-                    pussy++;
+                    slidecounter++;
                     break;
                 case 3:
                     slide1.SetActive(false);
@@ -98,7 +98,7 @@ public class tutorial : MonoBehaviour
                     slide8.SetActive(false);
                     slide9.SetActive(false);
                     slide10.SetActive(false);
-                    pussy++;
+                    slidecounter++;
                     break;
                 case 4:
                     slide1.SetActive(false);
@@ -111,7 +111,7 @@ public class tutorial : MonoBehaviour
                     slide8.SetActive(false);
                     slide9.SetActive(false);
                     slide10.SetActive(false);
-                    pussy++;
+                    slidecounter++;
                     break;
                 case 5:
                     slide1.SetActive(false);
@@ -124,7 +124,7 @@ public class tutorial : MonoBehaviour
                     slide8.SetActive(false);
                     slide9.SetActive(false);
                     slide10.SetActive(false);
-                    pussy++;
+                    slidecounter++;
                     break;
                 case 6:
                     slide1.SetActive(false);
@@ -137,7 +137,7 @@ public class tutorial : MonoBehaviour
                     slide8.SetActive(false);
                     slide9.SetActive(false);
                     slide10.SetActive(false);
-                    pussy++;
+                    slidecounter++;
                     break;
                 case 7:
                     slide1.SetActive(false);
@@ -150,7 +150,7 @@ public class tutorial : MonoBehaviour
                     slide8.SetActive(true);
                     slide9.SetActive(false);
                     slide10.SetActive(false);
-                    pussy++;
+                    slidecounter++;
                     break;
                 case 8:
                     slide1.SetActive(false);
@@ -163,7 +163,7 @@ public class tutorial : MonoBehaviour
                     slide8.SetActive(false);
                     slide9.SetActive(true);
                     slide10.SetActive(false);
-                    pussy++;
+                    slidecounter++;
                     break;
                 case 9:
                     slide1.SetActive(false);
@@ -176,7 +176,7 @@ public class tutorial : MonoBehaviour
                     slide8.SetActive(false);
                     slide9.SetActive(false);
                     slide10.SetActive(true);
-                    pussy++;
+                    slidecounter++;
                     break;
                 case 10:
                     dt.lounchiter = 3;
